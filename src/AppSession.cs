@@ -1,0 +1,80 @@
+/*
+ * Keeps the mutable state of one collection run in a single object that is passed around by
+ * reference. The constructor seeds defaults so that every list exists and the counters start at
+ * zero. SetData then swaps in new result and log lists and refreshes the timestamp.
+ */
+using Obsalin.ElvoTor;
+using System;
+using System.Collections.Generic;
+
+namespace Obsalin
+{
+    public class AppSession
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string LastProcess { get; set; }
+        public string SearchKeyword { get; set; }
+        public string Category { get; set; }
+        public int TargetLimit { get; set; }
+        public bool IsDebug { get; set; }
+        public bool IsLoadImage { get; set; }
+        public int Page { get; set; }
+        public int ScrollKe { get; set; }
+        public bool IsProcessing { get; set; }
+        public bool IsStopScroll { get; set; }
+        public AppSettings Cfg { get; set; }
+        public List<LeadTarget> Targets { get; set; }
+        public List<Lead> Results { get; set; }
+        public List<Log> Logs { get; set; }
+        public List<string> ListIds { get; set; }
+        public List<string> ListIdsStr { get; set; }
+        public int JmlInsert { get; set; }
+        public int JmlUpdate { get; set; }
+        public int JmlIgnored { get; set; }
+        public DateTime LastUpdate { get; set; }
+
+        /// <summary>
+        /// Page and ScrollKe start at 1, not 0, and TargetLimit defaults to 10. All five lists are
+        /// created empty, so callers can add to them without null checks. cfg is stored as given,
+        /// with no null check.
+        /// </summary>
+        public AppSession(string code, string name, AppSettings cfg)
+        {
+            Code = code;
+            Name = name;
+            LastProcess = "";
+            SearchKeyword = "";
+            Category = "";
+            TargetLimit = 10;
+            IsDebug = false;
+            IsLoadImage = false;
+            Page = 1;
+            ScrollKe = 1;
+            IsProcessing = false;
+            IsStopScroll = false;
+            Cfg = cfg;
+            Targets = new List<LeadTarget>();
+            Results = new List<Lead>();
+            Logs = new List<Log>();
+            ListIds = new List<string>();
+            ListIdsStr = new List<string>();
+            JmlInsert = 0;
+            JmlUpdate = 0;
+            JmlIgnored = 0;
+            // Stored in UTC, so comparisons with this value need UTC times as well.
+            LastUpdate = DateTime.UtcNow;
+        }
+
+        /// <summary>
+        /// Assigns the caller's list references instead of copying them, so later changes to those
+        /// lists show up here. Counters, ids and targets are left unchanged.
+        /// </summary>
+        public void SetData(List<Lead> results, List<Log> logs)
+        {
+            Results = results;
+            Logs = logs;
+            LastUpdate = DateTime.UtcNow;
+        }
+    }
+}
