@@ -122,7 +122,7 @@ namespace Obsalin
 
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
