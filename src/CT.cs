@@ -16,7 +16,7 @@ namespace Obsalin
         public string GetDetail { get; set; } = "Get detail";
         public string NextPage { get; set; } = "Next page";
         public string Seconds { get; set; } = "seconds";
-        public string FilterBlockedUrls { get; set; } = "Blocked URLs (one a line)";
+        public string FilterBlockedUrls { get; set; } = "Blocked URLs";
         public string ResetDefault { get; set; } = "Reset default";
         public string PhoneInitial { get; set; } = "Phone initial";
     }

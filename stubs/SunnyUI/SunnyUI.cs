@@ -16,7 +16,6 @@ namespace Sunny.UI
         {
             btnOK = new UISymbolButton { Text = "OK", Dock = DockStyle.Bottom, Height = 35, DialogResult = DialogResult.OK };
             Controls.Add(btnOK);
-            AcceptButton = btnOK;
         }
     }
 
