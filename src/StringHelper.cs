@@ -1,5 +1,5 @@
 /*
- * Small text helpers. Each compares ordinally and never throws for a text shorter than asked.
+ * Small text helpers. None throws for a text shorter than asked, and GetBetween compares ordinally.
  */
 using System;
 
