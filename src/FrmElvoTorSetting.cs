@@ -112,6 +112,8 @@ namespace Obsalin
                 if (StringHelper.Right(FilterUrls.Text, 1) == "邉") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
 
                 i = 3;
+                // Convert every interval before saving any, so that a bad one saves none of them
+                foreach (var interval in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(interval.Text);
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
                 Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
                 Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
@@ -123,6 +125,7 @@ namespace Obsalin
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
                 Session.LastUpdate = DateTime.UtcNow;
+                DialogResult = System.Windows.Forms.DialogResult.OK;
             }
             catch (Exception ex)
             {
@@ -168,7 +171,7 @@ namespace Obsalin
             LblOptions.Text = tr.Options;
             IsSaveOnlyHasPhone.Text = tr.IsSaveOnlyHasPhone;
             LblInterval.Text = tr.Interval;
-            LblIntervalList.Text = tr.GetDetail;
+            LblIntervalList.Text = tr.GetList;
             LblIntervalNextPage.Text = tr.NextPage;
             LblIntervalDetail.Text = tr.GetDetail;
             LblSecond1.Text = tr.Seconds;

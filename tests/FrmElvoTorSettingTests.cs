@@ -94,8 +94,10 @@ namespace Obsalin.Tests
             Assert.Equal("0857", session.Cfg.FilterPhoneInitial);
             Assert.True(session.LastUpdate > before);
             Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
+            Assert.Equal(DialogResult.OK, form.DialogResult);
 
             form = Open(session);
+            Type(form, "IntervalListMax", "9");
             Type(form, "IntervalNextPageMax", "x");
             var output = new StringWriter();
             var console = Console.Out;
@@ -104,6 +106,7 @@ namespace Obsalin.Tests
             finally { Console.SetOut(console); }
 
             Assert.Contains("Error in btnOK_Click 3", output.ToString());
+            Assert.Equal(DialogResult.None, form.DialogResult);
             Assert.Equal(new[] { 11, 4, 5, 6, 7, 19 }, new[] { session.Cfg.IntervalListMin, session.Cfg.IntervalListMax,
                 session.Cfg.IntervalNextPageMin, session.Cfg.IntervalNextPageMax, session.Cfg.IntervalDetailMin, session.Cfg.IntervalDetailMax });
         }

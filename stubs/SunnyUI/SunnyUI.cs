@@ -1,8 +1,8 @@
 /*
  * Stand-in for the SunnyUI control library, which no package registry here serves. It holds only
  * the members that Obsalin calls: each control is the plain WinForms control it stands for,
- * UIEditForm is a Form with an OK button that closes the dialog with DialogResult.OK, and
- * BaseConfig keeps one TConfig, made on first use.
+ * UIEditForm is a Form with an OK button that leaves closing the dialog to the form's Click
+ * handler, and BaseConfig keeps one TConfig, made on first use.
  */
 using System.Windows.Forms;
 
@@ -14,7 +14,7 @@ namespace Sunny.UI
 
         public UIEditForm()
         {
-            btnOK = new UISymbolButton { Text = "OK", Dock = DockStyle.Bottom, Height = 35, DialogResult = DialogResult.OK };
+            btnOK = new UISymbolButton { Text = "OK", Dock = DockStyle.Bottom, Height = 35 };
             Controls.Add(btnOK);
         }
     }
