@@ -7,7 +7,7 @@ namespace Obsalin
     {
         AppSession Session;
 
-        bool SdhInit = false;
+        bool IsLoaded = false;
 
         private System.ComponentModel.IContainer components = null;
         private Sunny.UI.UITabControl Tab1;
@@ -67,13 +67,13 @@ namespace Obsalin
         private void PhoneFormat_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             Session.Cfg.PhoneFormat = PhoneFormat.Text;
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsLoaded) SetFilterPhoneInitial();
         }
 
         private void FrmInstagramSetting_Load(object sender, System.EventArgs e)
         {
             SetCfg(Session.Cfg);
-            SdhInit = true;
+            IsLoaded = true;
             SetFilterPhoneInitial();
         }
 
@@ -136,7 +136,7 @@ namespace Obsalin
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsLoaded) SetFilterPhoneInitial();
         }
 
         public void SetCfg(AppSettings cfg)
