@@ -64,7 +64,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             Tab1.BringToFront();
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmElvoTorSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -70,7 +70,7 @@ namespace Obsalin
             if (IsLoaded) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, System.EventArgs e)
+        private void FrmElvoTorSetting_Load(object sender, System.EventArgs e)
         {
             SetCfg(Session.Cfg);
             IsLoaded = true;
